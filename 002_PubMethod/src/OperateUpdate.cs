@@ -1,0 +1,45 @@
+using System;
+using System.Xml;
+
+namespace PubMethod
+{
+    public static class OperateUpdate
+    {
+        /// <summary>
+        /// Returns the NodeValue attribute of the last element named NodeName, or an empty string
+        /// when none matches. Any failure, such as a bad path or XML, returns the network error
+        /// text instead, so callers cannot tell it from a value.
+        /// </summary>
+        public static string GetXmlNodeValue(string Dir, string NodeName, string NodeValue)
+        {
+            try
+            {
+                string temp = "";
+                string strPath = Dir;
+                XmlTextReader xmlreader = new XmlTextReader(strPath);
+                // DTDs are ignored so document type declarations are not processed.
+                xmlreader.DtdProcessing = DtdProcessing.Ignore;
+                while (xmlreader.Read())
+                {
+                    if (xmlreader.Name == NodeName)
+                    {
+                        temp = xmlreader.GetAttribute(NodeValue);
+                    }
+                }
+                xmlreader.Close();
+                return temp;
+            }
+            catch (Exception)
+            {
+                return "服务器连接失败，请检查网络";
+            }
+            finally
+            {
+
+            }  
+        }
+
+
+
+    }
+}

@@ -416,14 +416,14 @@ namespace TelroRia
         private void pictureBox3_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
-            pictureBox3.Load(Application.StartupPath + "\\kndcx.png");
+            pictureBox3.Load(Path.Combine(Application.StartupPath, "kndcx.png"));
             skinLabel41.Text = "根据网址打开航天信息Aisino产品，系统默认是云A6，如果要打开本地请修改为本地网址。";
 
         }
 
         private void pictureBox3_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox3.Load(Application.StartupPath + "\\kndcx_bj.PNG");
+            pictureBox3.Load(Path.Combine(Application.StartupPath, "kndcx_bj.PNG"));
             this.Cursor = Cursors.Default;
 
         }
@@ -431,13 +431,13 @@ namespace TelroRia
         private void pictureBox4_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
-            pictureBox4.Load(Application.StartupPath + "\\xzqhdm1.png");
+            pictureBox4.Load(Path.Combine(Application.StartupPath, "xzqhdm1.png"));
             skinLabel41.Text = "打开享代账网站。";
         }
 
         private void pictureBox4_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox4.Load(Application.StartupPath + "\\xzqhdm1_bj.PNG");
+            pictureBox4.Load(Path.Combine(Application.StartupPath, "xzqhdm1_bj.PNG"));
             this.Cursor = Cursors.Default;
 
         }
@@ -483,14 +483,14 @@ namespace TelroRia
         private void pictureBox1_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
-            pictureBox1.Load(Application.StartupPath + "\\zbcx.png");
+            pictureBox1.Load(Path.Combine(Application.StartupPath, "zbcx.png"));
             skinLabel41.Text = "主要用于航天信息（白盘）开票软件发票清单开具，千行清单秒级开。";
 
         }
 
         private void pictureBox1_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox1.Load(Application.StartupPath + "\\zbcx_bj.PNG");
+            pictureBox1.Load(Path.Combine(Application.StartupPath, "zbcx_bj.PNG"));
             this.Cursor = Cursors.Default;
 
         }
@@ -601,7 +601,7 @@ namespace TelroRia
         private void pictureBox2_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = Cursors.Hand;
-            pictureBox2.Load(Application.StartupPath + "\\dbfdc.png");
+            pictureBox2.Load(Path.Combine(Application.StartupPath, "dbfdc.png"));
             skinLabel41.Text = "打开远程协助工用，联系服务工程师快速远程协助。";
         }
 

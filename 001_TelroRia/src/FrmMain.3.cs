@@ -10,7 +10,7 @@ using System.IO;
 namespace TelroRia {
     public partial class FrmMain : CCWin.CCSkinMain {
         private void pictureBox2_MouseLeave(object sender, EventArgs e) {
-            pictureBox2.Load(Application.StartupPath + "\\dbfdc_bj.PNG");
+            pictureBox2.Load(Path.Combine(Application.StartupPath, "dbfdc_bj.PNG"));
             this.Cursor = Cursors.Default;
         }
 
@@ -31,12 +31,12 @@ namespace TelroRia {
 
         private void pictureBox5_MouseEnter(object sender, EventArgs e) {
             this.Cursor = System.Windows.Forms.Cursors.Hand;
-            pictureBox5.Load(Application.StartupPath + "\\jbcx.png");
+            pictureBox5.Load(Path.Combine(Application.StartupPath, "jbcx.png"));
             skinLabel41.Text = "主要用于百旺（黑盘）开票软件发票清单开具，千行清单秒级开。";
         }
 
         private void pictureBox5_MouseLeave(object sender, EventArgs e) {
-            pictureBox5.Load(Application.StartupPath + "\\jbcx_bj.PNG");
+            pictureBox5.Load(Path.Combine(Application.StartupPath, "jbcx_bj.PNG"));
             this.Cursor = Cursors.Default;
 
         }

@@ -534,26 +534,26 @@ namespace TelroRia
             this.Cursor = System.Windows.Forms.Cursors.Hand;
             // The image is reloaded from the startup folder on every hover. A missing file makes
             // Load throw.
-            pictureBox16.Load(Application.StartupPath + "\\jzsc.png");
+            pictureBox16.Load(Path.Combine(Application.StartupPath, "jzsc.png"));
             skinLabel2.Text = "备份当前电脑Aisino管理软件数据";
         }
 
         private void pictureBox16_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox16.Load(Application.StartupPath + "\\jzsc_bj.PNG");
+            pictureBox16.Load(Path.Combine(Application.StartupPath, "jzsc_bj.PNG"));
             this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
         private void pictureBox10_MouseEnter(object sender, EventArgs e)
         {
             this.Cursor = System.Windows.Forms.Cursors.Hand;
-            pictureBox10.Load(Application.StartupPath + "\\sctjjxgbj.png");
+            pictureBox10.Load(Path.Combine(Application.StartupPath, "sctjjxgbj.png"));
             skinLabel2.Text = "恢复优企助手Aisino管理软件数据";
         }
 
         private void pictureBox10_MouseLeave(object sender, EventArgs e)
         {
-            pictureBox10.Load(Application.StartupPath + "\\sctjjxgbj_bj.PNG");
+            pictureBox10.Load(Path.Combine(Application.StartupPath, "sctjjxgbj_bj.PNG"));
             this.Cursor = System.Windows.Forms.Cursors.Default;
         }
 
@@ -644,10 +644,10 @@ namespace TelroRia
                 this.textBox1.Text = streg;
             }
 
-            if (File.Exists(Application.StartupPath + "\\Config_url.ini"))
+            if (File.Exists(Application.StartupPath + "\\Config_Url.ini"))
             {
                 //读取配置文件
-                string[] items = File.ReadAllLines(Application.StartupPath + "\\Config_url.ini");
+                string[] items = File.ReadAllLines(Application.StartupPath + "\\Config_Url.ini");
                 // Each line becomes one address, blank lines included. The default is only added
                 // when the file has no lines at all.
                 for (int i = 0; i < items.Length; i++)

@@ -2743,7 +2743,15 @@ namespace TelroRia
         public static List<string> GetListAosService()
         {
             List<string> ListValue = new List<string>();
-            ServiceController[] allServices = ServiceController.GetServices();
+            ServiceController[] allServices;
+            try
+            {
+                allServices = ServiceController.GetServices();
+            }
+            catch (Exception ex)
+            {
+                return ListValue;
+            }
             foreach (ServiceController sc in allServices)
             {
                 try

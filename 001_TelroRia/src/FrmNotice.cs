@@ -1,0 +1,22 @@
+using System.Data;
+
+namespace TelroRia
+{
+    /// <summary>
+    /// 公告正文
+    /// </summary>
+    public partial class FrmNotice : CCWin.CCSkinMain
+    {
+        public FrmNotice(DataSet dataset)
+        {
+            InitializeComponent();
+            if (dataset.Tables[0].Rows.Count > 0)
+            {
+                DataRow dr = dataset.Tables[0].Rows[0];
+                skinLabel1.Text = Function.isnull(dr["NoticeTitle"]);
+                skinLabel2.Text = "发布日期：" + Function.isnull(dr["NoticeDate"]);
+                textBox1.Text = Function.isnull(dr["NoticeContent"]);
+            }
+        }
+    }
+}

@@ -24,6 +24,10 @@ namespace Tests
 
         public static Modal Run(Action action, params Action<Form>[] steps)
         {
+            // An earlier Application.Exit leaves a quit for this thread's next message loop.
+            Application.DoEvents();
+            // The pointer stays off the windows, so no hover handler runs unless a test calls it.
+            Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
             Modal modal = new Modal();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());

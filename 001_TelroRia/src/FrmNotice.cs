@@ -14,7 +14,7 @@ namespace TelroRia
             {
                 DataRow dr = dataset.Tables[0].Rows[0];
                 skinLabel1.Text = Function.isnull(dr["NoticeTitle"]);
-                skinLabel2.Text = "发布日期：" + Function.isnull(dr["NoticeDate"]);
+                skinLabel2.Text = "发布日期：" + string.Format("{0:yyyy-MM-dd}", dr["NoticeDate"]);
                 textBox1.Text = Function.isnull(dr["NoticeContent"]);
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -29,9 +30,12 @@ namespace Tests
             // The pointer stays off the windows, so no hover handler runs unless a test calls it.
             Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
             Modal modal = new Modal();
+            Exception failure = null;
+            ThreadExceptionEventHandler onError = (sender, e) => failure = failure ?? e.Exception;
+            Application.ThreadException += onError;
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            Timer timer = new Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
@@ -49,7 +53,18 @@ namespace Tests
                     else if (queue.Count > 0)
                     {
                         Action<Form> step = queue.Dequeue();
-                        form.BeginInvoke(step, form);
+                        form.BeginInvoke((MethodInvoker)delegate
+                        {
+                            try
+                            {
+                                step(form);
+                            }
+                            catch (Exception ex)
+                            {
+                                failure = failure ?? ex;
+                                form.Close();
+                            }
+                        });
                     }
                 }
             };
@@ -61,6 +76,11 @@ namespace Tests
             finally
             {
                 timer.Dispose();
+                Application.ThreadException -= onError;
+            }
+            if (failure != null)
+            {
+                throw new Exception("A step or a handler failed", failure);
             }
             return modal;
         }

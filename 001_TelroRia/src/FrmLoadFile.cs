@@ -29,15 +29,15 @@ namespace TelroRia
                 MessageBox.Show("本区域暂未提供该工具下载，请联系服务工程师。", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            skinLabel1.Text = "工具名称：" + Function.isnull(softRow["SoftName"]);
-            skinLabel2.Text = "版本号：" + Function.isnull(softRow["SoftVersion"]);
-            textBox1.Text = Function.isnull(softRow["SoftContent"]);
-            skinLabel3.Text = "联系客服：" + Function.isnull(softRow["SoftConnect"]);
+            skinLabel1.Text = "工具名称：" + Function.isnullTostring(softRow["SoftName"]);
+            skinLabel2.Text = "版本号：" + Function.isnullTostring(softRow["SoftVersion"]);
+            textBox1.Text = Function.isnullTostring(softRow["SoftContent"]);
+            skinLabel3.Text = "联系客服：" + Function.isnullTostring(softRow["SoftConnect"]);
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string url = Function.isnull(softRow["SoftUrl"]);
+            string url = Function.isnullTostring(softRow["SoftUrl"]);
             string localPath = Path.Combine(Application.StartupPath, url.Substring(url.LastIndexOf('/') + 1));
             button1.Enabled = false;
             PubMethod.OperateDownLoad.FileDownFile(url, localPath, skinLabel4, skinLabel5, skinLabel6, progressBar1);

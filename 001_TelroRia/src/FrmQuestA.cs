@@ -15,13 +15,13 @@ namespace TelroRia
         public FrmQuestA(DataGridViewRow dr, DataSet dataset)
         {
             InitializeComponent();
-            qaid = Function.isnull(dr.Cells["QAID"].Value);
+            qaid = Function.isnullTostring(dr.Cells["QAID"].Value);
             reward = Function.isnullreturnint(dr.Cells["悬赏积分"].Value);
-            skinLabel1.Text = "问题标题：" + Function.isnull(dr.Cells["问题标题"].Value);
-            textBox1.Text = Function.isnull(dr.Cells["问题内容"].Value);
+            skinLabel1.Text = "问题标题：" + Function.isnullTostring(dr.Cells["问题标题"].Value);
+            textBox1.Text = Function.isnullTostring(dr.Cells["问题内容"].Value);
             skinDataGridView1.DataSource = dataset.Tables[0];
             // 只有提问者本人且问题未结时才能采纳
-            button1.Visible = Function.isnull(dr.Cells["提问者"].Value) == Parmert.StrCustomerDiskID && Function.isnull(dr.Cells["问题状态"].Value) == "";
+            button1.Visible = Function.isnullTostring(dr.Cells["提问者"].Value) == Parmert.StrCustomerDiskID && Function.isnullTostring(dr.Cells["问题状态"].Value) == "";
         }
 
         private void FrmQuestA_Load(object sender, EventArgs e)
@@ -37,8 +37,8 @@ namespace TelroRia
                 MessageBox.Show("请选择要采纳的回复！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            string anid = Function.isnull(skinDataGridView1.CurrentRow.Cells["anid"].Value);
-            string answerer = Function.isnull(skinDataGridView1.CurrentRow.Cells["回复者"].Value);
+            string anid = Function.isnullTostring(skinDataGridView1.CurrentRow.Cells["anid"].Value);
+            string answerer = Function.isnullTostring(skinDataGridView1.CurrentRow.Cells["回复者"].Value);
             PubDbMethod.MysqlOperate.getmysqlcom("update IT_YQZS_ANSW set ANState='采纳',ANDateTime=@p0 where ANID=@p1", DateTime.Now, anid);
             PubDbMethod.MysqlOperate.getmysqlcom("update IT_YQZS_Quest set QACN='完成',QACustomer=@p0 where QAID=@p1", answerer, qaid);
             PubDbMethod.MysqlOperate.getmysqlcom("update IT_YQZS_Register set RegPoint=RegPoint+@p0 where RegDiskID=@p1", reward, answerer);

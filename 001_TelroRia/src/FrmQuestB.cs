@@ -13,9 +13,9 @@ namespace TelroRia
         public FrmQuestB(DataGridViewRow dr)
         {
             InitializeComponent();
-            qaid = Function.isnull(dr.Cells[2].Value);
-            skinLabel1.Text = "问题标题：" + Function.isnull(dr.Cells[3].Value);
-            textBox1.Text = Function.isnull(dr.Cells[4].Value);
+            qaid = Function.isnullTostring(dr.Cells[2].Value);
+            skinLabel1.Text = "问题标题：" + Function.isnullTostring(dr.Cells[3].Value);
+            textBox1.Text = Function.isnullTostring(dr.Cells[4].Value);
         }
 
         private void button1_Click(object sender, EventArgs e)

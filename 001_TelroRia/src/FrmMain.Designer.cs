@@ -157,7 +157,9 @@ namespace TelroRia
             this.skinTabControl1.Controls.Add(this.tabPage6);
             this.skinTabControl1.Controls.Add(this.tabPage7);
             this.skinTabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.skinTabControl1.Location = new System.Drawing.Point(0, 0);
             this.skinTabControl1.Name = "skinTabControl1";
+            this.skinTabControl1.Size = new System.Drawing.Size(880, 518);
             this.skinTabControl1.SelectedIndex = 0;
             this.skinTabControl1.SelectedIndexChanged += new System.EventHandler(this.skinTabControl1_SelectedIndexChanged);
             // 
@@ -172,7 +174,9 @@ namespace TelroRia
             this.tabPage1.Controls.Add(this.button5);
             this.tabPage1.Controls.Add(this.skinTabControl2);
             this.tabPage1.Controls.Add(this.skinLabel8);
+            this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
+            this.tabPage1.Size = new System.Drawing.Size(872, 492);
             this.tabPage1.Text = "在线咨询";
             // 
             // skinLabel7
@@ -249,7 +253,9 @@ namespace TelroRia
             // tabPage8
             // 
             this.tabPage8.Controls.Add(this.skinDataGridView1);
+            this.tabPage8.Location = new System.Drawing.Point(4, 22);
             this.tabPage8.Name = "tabPage8";
+            this.tabPage8.Size = new System.Drawing.Size(852, 394);
             this.tabPage8.Text = "问题列表";
             // 
             // skinDataGridView1
@@ -282,7 +288,9 @@ namespace TelroRia
             // tabPage13
             // 
             this.tabPage13.Controls.Add(this.skinDataGridView5);
+            this.tabPage13.Location = new System.Drawing.Point(4, 22);
             this.tabPage13.Name = "tabPage13";
+            this.tabPage13.Size = new System.Drawing.Size(852, 394);
             this.tabPage13.Text = "专家坐席";
             // 
             // skinDataGridView5
@@ -319,7 +327,9 @@ namespace TelroRia
             this.tabPage2.Controls.Add(this.pictureBox10);
             this.tabPage2.Controls.Add(this.label11);
             this.tabPage2.Controls.Add(this.skinLabel2);
+            this.tabPage2.Location = new System.Drawing.Point(4, 22);
             this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Size = new System.Drawing.Size(872, 492);
             this.tabPage2.Text = "在线求助";
             this.tabPage2.Click += new System.EventHandler(this.tabPage2_Click);
             // 
@@ -357,6 +367,7 @@ namespace TelroRia
             // pictureBox16
             // 
             this.pictureBox16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox16.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox16.Location = new System.Drawing.Point(770, 20);
             this.pictureBox16.Name = "pictureBox16";
             this.pictureBox16.Size = new System.Drawing.Size(64, 64);
@@ -377,6 +388,7 @@ namespace TelroRia
             // pictureBox10
             // 
             this.pictureBox10.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox10.Location = new System.Drawing.Point(770, 120);
             this.pictureBox10.Name = "pictureBox10";
             this.pictureBox10.Size = new System.Drawing.Size(64, 64);
@@ -418,7 +430,9 @@ namespace TelroRia
             this.tabPage3.Controls.Add(this.skinLabel14);
             this.tabPage3.Controls.Add(this.skinLabel6);
             this.tabPage3.Controls.Add(this.skinLabel24);
+            this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Name = "tabPage3";
+            this.tabPage3.Size = new System.Drawing.Size(872, 492);
             this.tabPage3.Text = "个人信息";
             // 
             // skinLabel1
@@ -546,7 +560,9 @@ namespace TelroRia
             this.tabPage4.Controls.Add(this.button3);
             this.tabPage4.Controls.Add(this.skinDataGridView3);
             this.tabPage4.Controls.Add(this.skinLabel17);
+            this.tabPage4.Location = new System.Drawing.Point(4, 22);
             this.tabPage4.Name = "tabPage4";
+            this.tabPage4.Size = new System.Drawing.Size(872, 492);
             this.tabPage4.Text = "下载资料";
             // 
             // skinLabel13
@@ -609,7 +625,9 @@ namespace TelroRia
             this.tabPage5.Controls.Add(this.button4);
             this.tabPage5.Controls.Add(this.skinDataGridView4);
             this.tabPage5.Controls.Add(this.skinLabel21);
+            this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
+            this.tabPage5.Size = new System.Drawing.Size(872, 492);
             this.tabPage5.Text = "常见问题";
             // 
             // skinLabel11
@@ -681,11 +699,14 @@ namespace TelroRia
             this.tabPage6.Controls.Add(this.label5);
             this.tabPage6.Controls.Add(this.button7);
             this.tabPage6.Controls.Add(this.skinLabel41);
+            this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
+            this.tabPage6.Size = new System.Drawing.Size(872, 492);
             this.tabPage6.Text = "快捷工具";
             // 
             // pictureBox3
             // 
+            this.pictureBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox3.Location = new System.Drawing.Point(30, 20);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(64, 64);
@@ -719,6 +740,7 @@ namespace TelroRia
             // 
             // pictureBox4
             // 
+            this.pictureBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox4.Location = new System.Drawing.Point(30, 130);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(64, 64);
@@ -737,6 +759,7 @@ namespace TelroRia
             // 
             // pictureBox2
             // 
+            this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox2.Location = new System.Drawing.Point(160, 130);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(64, 64);
@@ -755,6 +778,7 @@ namespace TelroRia
             // 
             // pictureBox1
             // 
+            this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox1.Location = new System.Drawing.Point(290, 130);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(64, 64);
@@ -773,6 +797,7 @@ namespace TelroRia
             // 
             // pictureBox5
             // 
+            this.pictureBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pictureBox5.Location = new System.Drawing.Point(420, 130);
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(64, 64);
@@ -805,7 +830,9 @@ namespace TelroRia
             // 
             // tabPage7
             // 
+            this.tabPage7.Location = new System.Drawing.Point(4, 22);
             this.tabPage7.Name = "tabPage7";
+            this.tabPage7.Size = new System.Drawing.Size(872, 492);
             this.tabPage7.Text = "退出";
             // 
             // statusStrip6

@@ -330,10 +330,16 @@ namespace Tests
             Modal.Call(form, "button7_Click");
             Modal.Call(form, "pictureBox2_Click_1");
             Assert.Equal("Sun.exe started\n", App.ReadOpenLog());
+            Directory.CreateDirectory(App.File("票助手"));
+            File.Copy(App.File("Sun.exe"), App.File("票助手/票助手.exe"), true);
+            Modal.Call(form, "pictureBox1_Click");
+            Thread.Sleep(1000);
+            Assert.Equal("Sun.exe started\nSun.exe started\n", App.ReadOpenLog());
+            Directory.Delete(App.File("票助手"), true);
             File.WriteAllText(App.File("ie11.reg"), "");
             Modal.Call(form, "button7_Click");
             Thread.Sleep(1000);
-            Assert.Equal("Sun.exe started\nRegisterDllAndOcx.bat started\n", App.ReadOpenLog());
+            Assert.Equal("Sun.exe started\nSun.exe started\nRegisterDllAndOcx.bat started\n", App.ReadOpenLog());
             Assert.Empty(Application.OpenForms.OfType<FrmLoadFile>());
             form.Dispose();
         }

@@ -83,6 +83,17 @@ namespace Tests
             main.Dispose();
         }
 
+        private static bool CanAdopt(FrmMain main)
+        {
+            bool canAdopt = true;
+            App.Click(main, "skinDataGridView1", 0, 0, form =>
+            {
+                canAdopt = App.Get<Button>(form, "button1").Visible;
+                form.Close();
+            });
+            return canAdopt;
+        }
+
         [Fact]
         public void TheAskerAdoptsAnAnswerAndItsAnswererGetsTheReward()
         {
@@ -101,13 +112,7 @@ namespace Tests
             App.Get<ComboBox>(main, "skinComboBox1").Text = "已结";
             Modal.Call(main, "button2_Click");
             Assert.Equal("李四", App.Get<DataGridView>(main, "skinDataGridView1").Rows[0].Cells["回复人"].Value);
-            bool canAdopt = true;
-            App.Click(main, "skinDataGridView1", 0, 0, form =>
-            {
-                canAdopt = App.Get<Button>(form, "button1").Visible;
-                form.Close();
-            });
-            Assert.False(canAdopt);
+            Assert.False(CanAdopt(main));
             main.Dispose();
         }
 
@@ -115,13 +120,7 @@ namespace Tests
         public void OnlyTheAskerCanAdopt()
         {
             FrmMain main = Questions("OTHER", App.Device);
-            bool canAdopt = true;
-            App.Click(main, "skinDataGridView1", 0, 0, form =>
-            {
-                canAdopt = App.Get<Button>(form, "button1").Visible;
-                form.Close();
-            });
-            Assert.False(canAdopt);
+            Assert.False(CanAdopt(main));
             main.Dispose();
         }
 

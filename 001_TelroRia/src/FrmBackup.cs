@@ -17,15 +17,23 @@ namespace TelroRia
 
         private void FrmBackup_Load(object sender, EventArgs e)
         {
+            button1.Enabled = ListProducts(comboBox1);
+        }
+
+        /// <summary>
+        /// 列出已安装的航天信息管理软件数据，没有时提示并返回false
+        /// </summary>
+        internal static bool ListProducts(ComboBox comboBox)
+        {
             List<string> datas = Function.GetListRegData();
             if (datas.Count == 0)
             {
-                button1.Enabled = false;
                 MessageBox.Show("当前电脑尚未安装任何版本Aisino管理软件！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
-            comboBox1.Items.AddRange(datas.ToArray());
-            comboBox1.SelectedIndex = 0;
+            comboBox.Items.AddRange(datas.ToArray());
+            comboBox.SelectedIndex = 0;
+            return true;
         }
 
         private void button1_Click(object sender, EventArgs e)

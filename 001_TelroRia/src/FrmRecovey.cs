@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 
@@ -17,15 +16,7 @@ namespace TelroRia
 
         private void FrmRecovey_Load(object sender, EventArgs e)
         {
-            List<string> datas = Function.GetListRegData();
-            if (datas.Count == 0)
-            {
-                button1.Enabled = false;
-                MessageBox.Show("当前电脑尚未安装任何版本Aisino管理软件！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
-            comboBox1.Items.AddRange(datas.ToArray());
-            comboBox1.SelectedIndex = 0;
+            button1.Enabled = FrmBackup.ListProducts(comboBox1);
         }
 
         private void button1_Click(object sender, EventArgs e)

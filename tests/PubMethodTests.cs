@@ -301,8 +301,7 @@ namespace Tests
 
         private static DataGridView Ticked()
         {
-            DataGridView grid = Grid(new[] { "xz", "发票号码" }, new object[] { "True", "123" }, new object[] { "true", "123" });
-            return grid;
+            return Grid(new[] { "xz", "发票号码" }, new object[] { "True", "123" }, new object[] { "true", "123" });
         }
 
         [Fact]

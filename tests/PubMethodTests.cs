@@ -398,6 +398,9 @@ namespace Tests
             Assert.Equal("1.2", OperateXml.ReadXmlNode(PathOf("update.xml"), "file", "Version"));
             Assert.Equal("", OperateUpdate.GetXmlNodeValue(PathOf("update.xml"), "none", "Version"));
             Assert.Equal("服务器连接失败，请检查网络", OperateUpdate.GetXmlNodeValue(PathOf("missing.xml"), "file", "Version"));
+            File.WriteAllText(PathOf("notice.xml"), "<update><file Version=\"1.2\" /><notice version=\"1.0.7\">text</notice></update>");
+            Assert.Equal("1.0.7", OperateUpdate.GetXmlNodeValue(PathOf("notice.xml"), "notice", "version"));
+            Assert.Equal("1.0.7", OperateXml.ReadXmlNode(PathOf("notice.xml"), "notice", "version"));
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace PubMethod
                 xmlreader.DtdProcessing = DtdProcessing.Ignore;
                 while (xmlreader.Read())
                 {
-                    if (xmlreader.Name == NodeName)
+                    if (xmlreader.NodeType == XmlNodeType.Element && xmlreader.Name == NodeName)
                     {
                         temp = xmlreader.GetAttribute(NodeValue);
                     }

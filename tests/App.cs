@@ -13,6 +13,8 @@ namespace Tests
     static class App
     {
         public const string Device = "YQZS-DEMO-0001";
+        /// <summary>Where Windows of this machine's width keeps the Aisino software's registry keys.</summary>
+        public static readonly string Alritec = Environment.Is64BitOperatingSystem ? "SOFTWARE\\WOW6432Node\\Alritec" : "SOFTWARE\\Alritec";
         public static readonly string OpenLog = Path.Combine(Path.GetTempPath(), "telroria-test-open.log");
 
         public static string File(string name)

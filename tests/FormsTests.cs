@@ -132,14 +132,12 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(install, "data"));
             Directory.CreateDirectory(backups);
             File.WriteAllText(Path.Combine(install, "data", "zt001.mdb"), "账套");
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Alritec\\A3"))
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(App.Alritec + "\\A3"))
             {
                 key.SetValue("VERSION", "A3 3.0");
                 key.SetValue("INSTALL_PATH", install);
             }
             FrmMain main = new FrmMain();
-            // WMI, which names the system type, is missing under Mono: the root an x86 Windows gets
-            Parmert.GetRegHKEY = "SOFTWARE\\Alritec";
             try
             {
                 Modal backup = Modal.Run(() => Modal.Call(main, "pictureBox16_Click"), form =>
@@ -165,7 +163,7 @@ namespace Tests
             }
             finally
             {
-                Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Alritec");
+                Registry.LocalMachine.DeleteSubKeyTree(App.Alritec);
                 Directory.Delete(root, true);
             }
             Modal none = Modal.Run(() => Modal.Call(main, "pictureBox16_Click"), form => form.Close());

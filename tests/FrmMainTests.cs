@@ -76,7 +76,6 @@ namespace Tests
             App.Reset(false);
             File.Delete(App.File("Config_Other.ini"));
             File.WriteAllLines(App.File("Config_Url.ini"), new[] { "http://a6.local/login", "http://a3.local/login" });
-            Parmert.GetRegHKEY = "";
             Modal load;
             FrmMain form = App.Open(out load);
             Assert.Contains("优企助手软件配置文件缺失！", load.Messages);
@@ -87,15 +86,13 @@ namespace Tests
         [Fact]
         public void TheInstalledVersionsComeFromTheRegistry()
         {
-            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Alritec\\A6"))
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(App.Alritec + "\\A6"))
             {
                 key.SetValue("VERSION", "A6 6.0");
             }
             FrmMain form = new FrmMain();
-            // WMI, which names the system type, is missing under Mono: the root an x86 Windows gets
-            Parmert.GetRegHKEY = "SOFTWARE\\Alritec";
             Modal.Run(form.Show);
-            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\Alritec");
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(App.Alritec);
             Assert.Equal("A6 6.0版本软件/", Text(form, "skinLabel6"));
             form.Dispose();
         }

@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PubDbMethod;
@@ -169,6 +173,41 @@ namespace Tests
             Modal none = Modal.Run(() => Modal.Call(main, "pictureBox16_Click"), form => form.Close());
             Assert.Equal("当前电脑尚未安装任何版本Aisino管理软件！", none.Text);
             main.Dispose();
+        }
+
+        private static object Helper(string name, params object[] args)
+        {
+            return typeof(FrmMain).Assembly.GetType("TelroRia.Function").GetMethods().Single(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(null, args);
+        }
+
+        [Fact]
+        public void FunctionHelpersSplitFindSumAndExport()
+        {
+            Assert.Equal(new object[] { "a", "bc", "d" }, ((ArrayList)Helper("ReturnListString", "a;bc;d", ";")).ToArray());
+            Assert.Equal(new object[] { "abc" }, ((ArrayList)Helper("ReturnListString", "abc", ";")).ToArray());
+            Assert.Equal(4, Helper("GetNewChar", "abcdef", "ef", 2));
+            Assert.Equal(-1, Helper("GetNewChar", "abcdef", "xy", 2));
+
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+            grid.Columns.Add("xz", "xz");
+            grid.Columns.Add("djh", "djh");
+            grid.Columns.Add("je", "je");
+            grid.Rows.Add("True", "D1", "5");
+            grid.Rows.Add("True", "D2", "7");
+            grid.Rows.Add("False", "D1", "100");
+            Assert.Equal(12m, Helper("OperateDataGreiViewEqualRow", grid, 0, 2, 1, new List<string> { "D1", "D2" }));
+
+            string path = Path.Combine(Path.GetTempPath(), "telroria-export-" + Guid.NewGuid().ToString("N") + ".xls");
+            File.WriteAllText(path, new string('x', 5000));
+            DataTable table = new DataTable();
+            table.Columns.Add("名称");
+            table.Rows.Add("笔");
+            DataSet data = new DataSet();
+            data.Tables.Add(table);
+            Modal done = Modal.Run(() => Helper("ExFilePragramer", data, "清单"), Modal.SaveAs(path));
+            Assert.Contains("清单数据导出成功", done.Messages);
+            Assert.Equal(new[] { "清单", "名称\t", "笔\t" }, File.ReadAllLines(path, Encoding.Unicode));
+            File.Delete(path);
         }
     }
 }

@@ -210,24 +210,25 @@ namespace TelroRia
 
             string sOleDbConnectionString = "server=" + AddList[0].ToString() + ";uid=" + AddList[1].ToString()
                    + ";pwd=" + AddList[2].ToString() + ";database=master;" + "max pool size=512";
-            System.Data.OleDb.OleDbConnection myOleDbConnection = new OleDbConnection(sOleDbConnectionString);
+            System.Data.SqlClient.SqlConnection myOleDbConnection = new SqlConnection(sOleDbConnectionString);
             try
             {
                 myOleDbConnection.Open();
-                System.Data.OleDb.OleDbCommand Command = new System.Data.OleDb.OleDbCommand();
+                System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand();
                 Command.Connection = myOleDbConnection;
                 Command.CommandText = "SP_ATTACH_DB";
-                Command.Parameters.Add(new OleDbParameter("dbname", SqlDbType.NVarChar));
+                Command.Parameters.Add(new SqlParameter("dbname", SqlDbType.NVarChar));
                 Command.Parameters["dbname"].Value = "CarManage";
-                Command.Parameters.Add(new OleDbParameter("filename1", SqlDbType.NVarChar));
+                Command.Parameters.Add(new SqlParameter("filename1", SqlDbType.NVarChar));
                 Command.Parameters["filename1"].Value = Application.StartupPath + "\\DataBase\\ltsf_db_Data.MDF";
-                Command.Parameters.Add(new OleDbParameter("filename2", SqlDbType.NVarChar));
+                Command.Parameters.Add(new SqlParameter("filename2", SqlDbType.NVarChar));
                 Command.Parameters["filename2"].Value = Application.StartupPath + "\\DataBase\\ltsf_db_Log.LDF";
                 Command.CommandType = CommandType.StoredProcedure;
                 Command.ExecuteNonQuery();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString());
             }
             finally
             {
@@ -346,6 +347,7 @@ namespace TelroRia
                 System.Data.SqlClient.SqlDataAdapter objAdapter1 = new System.Data.SqlClient.SqlDataAdapter();
                 objAdapter1.SelectCommand = objCommand;
                 objAdapter1.Fill(ds, "com");
+                objCommand.Connection.Close();
                 return ds;
             }
             else
@@ -367,6 +369,7 @@ namespace TelroRia
                 System.Data.OleDb.OleDbDataAdapter objAdapter1 = new System.Data.OleDb.OleDbDataAdapter();
                 objAdapter1.SelectCommand = objCommand;
                 objAdapter1.Fill(ds, "com");
+                objCommand.Connection.Close();
                 return ds;
             }
             else
@@ -390,6 +393,7 @@ namespace TelroRia
                 myDataSet = new DataSet();
                 myDataSet.Dispose();
                 dataAdapter.Fill(myDataSet, "com");
+                objconnectionNew.Close();
                 return myDataSet;
             }
             else
@@ -410,6 +414,7 @@ namespace TelroRia
                 objconnectionNew = OdbcConnNew(folder_db);
                 System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(SqlString, objconnectionNew);
                 objResult = command.ExecuteScalar();
+                objconnectionNew.Close();
             }
             return objResult;
         }
@@ -425,6 +430,7 @@ namespace TelroRia
             System.Data.SqlClient.SqlCommand objCommand
                = new System.Data.SqlClient.SqlCommand(SqlString, Function.TextDataBaseConnection(sqlconnect));
             objCommand.ExecuteNonQuery();
+            objCommand.Connection.Close();
             return a;
 
         }
@@ -440,6 +446,7 @@ namespace TelroRia
             System.Data.OleDb.OleDbCommand objCommand
                = new OleDbCommand(SqlString, Function.TESTConnection(sqlconnect));
             objCommand.ExecuteNonQuery();
+            objCommand.Connection.Close();
             return a;
 
         }
@@ -618,6 +625,8 @@ namespace TelroRia
                 DetirlItem.Items[n].SubItems.Add(dr.GetInt32(0).ToString());
                 n++;
             }
+            dr.Close();
+            objCommand0.Connection.Close();
         }
 
         /// <summary>
@@ -807,7 +816,10 @@ namespace TelroRia
             System.Data.OleDb.OleDbCommand objAddcommand
                                      = new System.Data.OleDb.OleDbCommand("ht_update_t_ywdjb_f", Function.CreateConnection());
             objAddcommand.CommandType = System.Data.CommandType.StoredProcedure;
+            objAddcommand.Parameters.Add("@TypeID", OleDbType.VarChar, 50).Value = TypeID;
+            objAddcommand.Parameters.Add("@Fdjzdh_2", OleDbType.VarChar, 50).Direction = ParameterDirection.Output;
             objAddcommand.ExecuteNonQuery();
+            objAddcommand.Connection.Close();
             string FdjzdhValue = objAddcommand.Parameters["@Fdjzdh_2"].Value.ToString();
             return FdjzdhValue;
 
@@ -987,7 +999,7 @@ namespace TelroRia
         {
             if (OldStr.Trim().Length != 0 && NewStr.Trim().Length != 0)
             {
-                for (int i = 0; i < OldStr.Length; i++)
+                for (int i = 0; i <= OldStr.Length - GetLen; i++)
                 {
                     if (OldStr.Substring(i, GetLen) == NewStr)
                     {
@@ -1116,6 +1128,7 @@ namespace TelroRia
                                     ((ComboBox)aa).Text = dr.GetString(0) + "|" + dr.GetString(2);
                                     ((TextBox)bb).Text = dr.GetString(1) + "|" + dr.GetString(3);
                                 }
+                                dr.Close();
                                 if (((ComboBox)aa).Items.Count != 1)
                                 {
                                     ((ComboBox)aa).DroppedDown = true;
@@ -1148,6 +1161,7 @@ namespace TelroRia
             {
                 ((TextBox)bb).Text = dr1.GetString(1) + "|" + dr1.GetString(3);
             }
+            dr1.Close();
         }
 
         /// <summary>
@@ -1203,7 +1217,7 @@ namespace TelroRia
                     FileStream stream;
                     StreamWriter writer;
                     string head = "";
-                    stream = new FileStream(excelFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    stream = new FileStream(excelFilePath, FileMode.Create, FileAccess.Write);
                     writer = new StreamWriter(stream, System.Text.Encoding.Unicode);
                     writer.WriteLine(FileHeaderText);
                     for (int i = 0; i < dt.Columns.Count; i++)
@@ -1253,7 +1267,7 @@ namespace TelroRia
                     FileStream stream;
                     StreamWriter writer;
                     string head = "";
-                    stream = new FileStream(excelFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    stream = new FileStream(excelFilePath, FileMode.Create, FileAccess.Write);
                     writer = new StreamWriter(stream, System.Text.Encoding.Unicode);
                     writer.WriteLine(FileHeaderText);
                     writer.WriteLine(FileHeaderText1);
@@ -1304,7 +1318,7 @@ namespace TelroRia
                     FileStream stream;
                     StreamWriter writer;
                     string head = "";
-                    stream = new FileStream(excelFilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                    stream = new FileStream(excelFilePath, FileMode.Create, FileAccess.Write);
                     writer = new StreamWriter(stream, System.Text.Encoding.Unicode);
                     writer.WriteLine(FileHeaderText);
                     for (int i = 0; i < dg.Columns.Count; i++)
@@ -2001,8 +2015,6 @@ namespace TelroRia
             }
             catch (OleDbException ex)
             {
-                conn.Close();
-
                 MessageBox.Show(ex.Message.ToString());
                 // Pass on the error.
 
@@ -2010,7 +2022,6 @@ namespace TelroRia
             }
             finally
             {
-                conn.Dispose();
             }
         }
 
@@ -2183,12 +2194,15 @@ namespace TelroRia
             ArrayList ls = new ArrayList();
             if (inputstring.Length == 0)
                 return ls;
+            int start = 0;
             int index = inputstring.IndexOf(inputchar);
-            do
+            while (index != -1)
             {
-                ls.Add(inputstring.Substring(0, index));
-                index = inputstring.IndexOf(";", index);
-            } while (index != 0);
+                ls.Add(inputstring.Substring(start, index - start));
+                start = index + inputchar.Length;
+                index = inputstring.IndexOf(inputchar, start);
+            }
+            ls.Add(inputstring.Substring(start));
             return ls;
         }
 
@@ -2533,7 +2547,6 @@ namespace TelroRia
             decimal myFpjehj = new decimal(0);
             for (int k = 0; k < InputList.Count; k++)
             {
-                 myFpjehj = new decimal(0);
                 for (int i = 0; i < InputDataGridView.Rows.Count; i++) //行数
                 {
                     if (isnullConvertBool(InputDataGridView.Rows[i].Cells[InputIndex].Value)&& isnullTostring(InputDataGridView.Rows[i].Cells[InputDjColumns].Value)==InputList[k])

@@ -71,16 +71,22 @@ namespace Tests
         }
 
         [Fact]
-        public void AnUnregisteredDeviceWithoutConfigFilesStartsWithWarningsAndDefaults()
+        public void AMissingConfigEndsTheStartAndAnUnregisteredDeviceStartsWithTheKeptAddresses()
         {
             App.Reset(false);
             File.Delete(App.File("Config_Other.ini"));
-            File.WriteAllLines(App.File("Config_Url.ini"), new[] { "http://a6.local/login", "http://a3.local/login" });
             Modal load;
             FrmMain form = App.Open(out load);
-            Assert.Contains("优企助手软件配置文件缺失！", load.Messages);
+            Assert.Equal("优企助手软件配置文件缺失！", load.Text);
+            Assert.True(form.IsDisposed);
+
+            App.Reset(false);
+            File.WriteAllLines(App.File("Config_Url.ini"), new[] { "http://a6.local/login", "http://a3.local/login" });
+            form = App.Open(out load);
+            Assert.Empty(load.Messages);
             Assert.Equal("优企助手设备状态：未激活", Status(form, "toolStripStatusLabel23"));
-            Assert.Equal(new object[] { "http://a6.local/login", "http://a3.local/login" }, App.Get<ComboBox>(form, "skinComboBox2").Items.Cast<object>().Distinct());
+            Assert.Equal(new object[] { "http://a6.local/login", "http://a3.local/login" }, App.Get<ComboBox>(form, "skinComboBox2").Items.Cast<object>());
+            form.Dispose();
         }
 
         [Fact]

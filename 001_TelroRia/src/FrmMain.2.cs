@@ -453,11 +453,10 @@ namespace TelroRia
             }
             if (System.IO.File.Exists(Application.StartupPath + "\\Config_Url.ini"))
             {
-                // Line breaks are removed and the new address is matched as a substring of the
-                // whole file. An address contained in a saved one is therefore not appended again.
-                // Matching can also span two joined lines.
-                String wroto = System.IO.File.ReadAllText(Application.StartupPath + "\\Config_Url.ini").Replace("\n", "").Replace("\r", "");
-                if (!wroto.Trim().Contains(skinComboBox2.Text))
+                // The new address is compared with each saved line, so it is appended unless the
+                // same address is already kept.
+                String[] wroto = System.IO.File.ReadAllLines(Application.StartupPath + "\\Config_Url.ini");
+                if (Array.IndexOf(wroto, skinComboBox2.Text) == -1)
                 {
                     string[] lines = { skinComboBox2.Text };
                     System.IO.File.AppendAllLines(Application.StartupPath + "\\Config_Url.ini", lines, Encoding.UTF8);

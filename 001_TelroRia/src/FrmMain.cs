@@ -188,9 +188,9 @@ namespace TelroRia
         //双击显示窗口
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // ShowInTaskbar is not set back here, so the restored window stays off the taskbar.
             this.Visible = true;
             this.WindowState = FormWindowState.Normal;
+            this.ShowInTaskbar = true;
         }
         private void notifyIcon1_MouseClick(object sender, MouseEventArgs e)
         {
@@ -210,6 +210,7 @@ namespace TelroRia
         {
             this.Visible = true;
             this.WindowState = FormWindowState.Normal;
+            this.ShowInTaskbar = true;
         }
 
         private void skinTabControl1_SelectedIndexChanged(object sender, EventArgs e)
@@ -599,7 +600,8 @@ namespace TelroRia
             else
             {
                 MessageBox.Show("优企助手软件配置文件缺失！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                this.Close();
+                Application.Exit();
+                return;
             }
 
             SplashScreen.Show(typeof(Form_正在连接服务器));

@@ -62,8 +62,6 @@ namespace TelroRia
                 // Color.FromArgb keeps BackColor's RGB and replaces its alpha; Alpha must be 0 to
                 // 255 or this throws, e.g. 125 gives about half opacity.
                 Color c = Color.FromArgb(this._alpha, this.BackColor);
-                // The pen and brush are not disposed, so each repaint leaves GDI objects for the
-                // finalizer.
                 p = new Pen(c, 0F);
                 sb = new SolidBrush(c);
             }
@@ -78,6 +76,8 @@ namespace TelroRia
             float y = this.Size.Height;
             e.Graphics.DrawRectangle(p, 0F, 0F, x, y);
             e.Graphics.FillRectangle(sb, 0F, 0F, x, y);
+            p.Dispose();
+            sb.Dispose();
         }
 
         /// <summary>

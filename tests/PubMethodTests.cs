@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -76,6 +77,31 @@ namespace Tests
             return prefix + "tools/Sun.exe";
         }
 
+        /// <summary>Answers one request on 127.0.0.1 with the given head and body, then closes the connection.</summary>
+        private static string ServeRaw(string head, byte[] body)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            ThreadPool.QueueUserWorkItem(delegate
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    string request = "";
+                    byte[] buffer = new byte[4096];
+                    while (!request.Contains("\r\n\r\n"))
+                    {
+                        request += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                    }
+                    byte[] answer = Encoding.ASCII.GetBytes(head + "\r\n\r\n");
+                    stream.Write(answer, 0, answer.Length);
+                    stream.Write(body, 0, body.Length);
+                }
+                listener.Stop();
+            });
+            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/tools/Sun.exe";
+        }
+
         [Fact]
         public void FileDownFileSavesTheFileAndShowsItsProgress()
         {
@@ -89,6 +115,10 @@ namespace Tests
             Assert.Equal("100%", percent.Text);
             Assert.Equal(5000, bar.Value);
             Assert.Equal(5000, bar.Maximum);
+
+            Modal noLength = Modal.Run(() => OperateDownLoad.FileDownFile(ServeRaw("HTTP/1.0 200 OK", body), PathOf("NoLength.exe"), sum, current, percent, new ProgressBar()));
+            Assert.Empty(noLength.Messages);
+            Assert.Equal(body, File.ReadAllBytes(PathOf("NoLength.exe")));
         }
 
         [Fact]
@@ -98,6 +128,13 @@ namespace Tests
             Assert.StartsWith("文件下载过程中发生错误", failed.Text);
             Assert.False(File.Exists(PathOf("a.exe")));
 
+            byte[] body = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            byte[] cutBody = Encoding.ASCII.GetBytes("1388\r\n").Concat(body.Take(3000)).ToArray();
+            Modal cut = Modal.Run(() => OperateDownLoad.FileDownFile(ServeRaw("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked", cutBody), PathOf("cut.exe"), new SkinLabel(), new SkinLabel(), new SkinLabel(), new ProgressBar()));
+            Assert.StartsWith("文件下载过程中发生错误", cut.Text);
+            OperateDownLoad.FileDownFile(Serve(body), PathOf("cut.exe"), new SkinLabel(), new SkinLabel(), new SkinLabel(), new ProgressBar());
+            Assert.Equal(body, File.ReadAllBytes(PathOf("cut.exe")));
+
             File.WriteAllText(PathOf("b.exe"), "old");
             OperateDownLoad.FileDownFile("http://127.0.0.1:1/none", PathOf("b.exe"), new SkinLabel(), new SkinLabel(), new SkinLabel(), new ProgressBar());
             Assert.Equal("old", File.ReadAllText(PathOf("b.exe")));
@@ -106,9 +143,9 @@ namespace Tests
         [Fact]
         public void ExportDataGridViewToExcelWritesTabsAndKeepsAmountsAsText()
         {
-            DataGridView grid = Grid(new[] { "商品名称", "金额" }, new object[] { " 笔 ", "12.50" }, new object[] { null, "3" });
+            DataGridView grid = Grid(new[] { "商品名称", "金额", "" }, new object[] { " 笔 ", "12.50", "True" }, new object[] { null, "3", null });
             Modal.Run(() => OperateExcel.ExportDataGridViewToExcel(grid), Modal.SaveAs(PathOf("grid.xls")));
-            Assert.Equal(new[] { "商品名称\t金额", "笔\t=\"12.50\"", "\t=\"3\"" }, File.ReadAllLines(PathOf("grid.xls"), Gb2312));
+            Assert.Equal(new[] { "商品名称\t金额\t", "笔\t=\"12.50\"\tTrue", "\t=\"3\"\t" }, File.ReadAllLines(PathOf("grid.xls"), Gb2312));
         }
 
         [Fact]
@@ -140,6 +177,11 @@ namespace Tests
             string connect = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + PathOf("a.xls") + ";Extended Properties=Excel 12.0";
             Assert.Null(OperateExcel.GetExcelSheetNames(PathOf("a.xls"), connect, out info));
             Assert.Contains("OleDb", info);
+
+            DataSet data = null;
+            Modal failed = Modal.Run(() => data = OperateExcel.GetWorksheet(PathOf("a.xls"), "Sheet1", connect));
+            Assert.StartsWith("导入过程发生异常", failed.Text);
+            Assert.Empty(data.Tables);
         }
 
         private static readonly string[] ImportHeaders = { "单据号", "发票类别", "客户名称", "税号", "开户行及账号", "地址电话", "商品名称", "规格", "单位", "单价", "数量", "金额", "折扣率", "折扣额", "税率", "税额", "日期" };
@@ -171,6 +213,11 @@ namespace Tests
 
             Modal refused = Modal.Run(() => Assert.False(OperateExcel.ExcelData(Grid(ImportHeaders, ImportRow("-1"), ImportRow("abc")))));
             Assert.Equal(new[] { "第0行单价只能是正数字！" }, refused.Messages);
+
+            object[] unfilled = ImportRow("1");
+            unfilled[0] = null;
+            Modal empty = Modal.Run(() => Assert.False(OperateExcel.ExcelData(Grid(ImportHeaders, unfilled))));
+            Assert.Equal(new[] { "第0行单据号不能为空！" }, empty.Messages);
         }
 
         [Fact]
@@ -201,6 +248,7 @@ namespace Tests
         [InlineData("10005.3", "壹万零伍元叁角整")]
         [InlineData("100000000", "壹亿元整")]
         [InlineData("100000005", "壹亿零伍元整")]
+        [InlineData("100100000", "壹亿零壹拾万元整")]
         [InlineData("9999999999999.99", "玖万玖仟玖佰玖拾玖亿玖仟玖佰玖拾玖万玖仟玖佰玖拾玖元玖角玖分")]
         [InlineData("10000000000000", "溢出")]
         public void CmycurDWritesTheAmountInCapitals(string amount, string expected)
@@ -212,7 +260,7 @@ namespace Tests
         public void SetSrfSwitchesToTheUsersInputLanguageOrReportsABadFile()
         {
             string layout = InputLanguage.InstalledInputLanguages[0].LayoutName;
-            File.WriteAllText(Path.Combine(Directory.GetCurrentDirectory(), "srf-test.xml"), "<root><user><username>张三</username><inputcode>" + layout + "</inputcode></user></root>");
+            File.WriteAllText(Path.Combine(Application.StartupPath, "srf-test.xml"), "<root><user><username>张三</username><inputcode>" + layout + "</inputcode></user></root>");
             Modal ok = Modal.Run(() => OperateSrf.SetSrf("张三", "srf-test.xml"));
             Assert.Empty(ok.Messages);
             Assert.Equal(layout, InputLanguage.CurrentInputLanguage.LayoutName);
@@ -225,7 +273,7 @@ namespace Tests
         {
             public int ID { get; set; }
             public string Name { get; set; }
-            public int ParentID { get; set; }
+            public int? ParentID { get; set; }
         }
 
         [Fact]
@@ -259,7 +307,7 @@ namespace Tests
         {
             List<Dept> list = new List<Dept>
             {
-                new Dept { ID = 1, Name = "总部", ParentID = 0 },
+                new Dept { ID = 1, Name = "总部", ParentID = null },
                 new Dept { ID = 2, Name = "财务", ParentID = 1 },
                 new Dept { ID = 3, Name = "会计", ParentID = 2 },
             };
@@ -317,6 +365,11 @@ namespace Tests
             Assert.Equal("0~~0~~0~~1100~~00000123~~2~~20240210~~2~~D001~~9~~0.13~~2.6~~客户甲~~9141~~郑州~~工行~~销方~~9100~~洛阳~~建行~~~~张三~~李四~~王五~~", lines[3]);
             Assert.Equal("0~~笔~~~~支~~1~~11.3~~0.13~~1.3~~11.3~~1~~", lines[4]);
             Assert.Equal("1~~折扣~~~~支~~1~~-1.13~~0.13~~1.3~~~~1~~", lines[5]);
+
+            Modal noRate = Modal.Run(() => OperateTxt.ExportTxt(Ticked(), Seller(), Invoices("不含税", "", "10")), Modal.SaveAs(PathOf("NORATE.txt")));
+            Assert.Equal("数据导出成功！", noRate.Text);
+            Assert.Contains("~~10~~0~~1.3~~", File.ReadAllLines(PathOf("NORATE.txt"), Gb2312)[3]);
+            Assert.Equal("0~~笔~~~~支~~1~~10~~0~~1.3~~11.3~~0~~", File.ReadAllLines(PathOf("NORATE.txt"), Gb2312)[4]);
         }
 
         [Fact]

@@ -67,9 +67,8 @@ namespace PubMethod
                         {
                           string hlat= dgv.Columns[k].HeaderText.Trim();
                           // This takes the last character of the trimmed header. An empty or
-                          // all-blank header has length 0 here, so Substring(-1) throws outside
-                          // the per-cell try and ends the whole export through the outer catch.
-                          hlat=hlat. Substring(hlat.Length-1);
+                          // all-blank header stays empty and its cells are written as they are.
+                          hlat=hlat. Substring(Math.Max(hlat.Length-1, 0));
 
                             if (k > 0)
                             {
@@ -79,7 +78,7 @@ namespace PubMethod
                             {
                              // For example, a header ending in 额 is written as ="12.50", and a
                              // header ending in 名 is written as 12.50 unchanged.
-                             if(bzj.IndexOf(hlat)!=-1)
+                             if(hlat != "" && bzj.IndexOf(hlat)!=-1)
 
                                 tempStr = tempStr+"=\"" + OperateString.NullConvertString(dgv.Rows[j].Cells[k].Value).Trim()+"\"";
                              else
@@ -158,9 +157,9 @@ namespace PubMethod
 
                             string hlat = dt.Columns[k].ColumnName.Trim();
 
-                            // A column whose ColumnName is empty or all blanks makes Substring(-1)
-                            // throw. The export then stops through the outer catch.
-                            hlat = hlat.Substring(hlat.Length - 1);
+                            // A column whose ColumnName is all blanks stays empty and is written as
+                            // it is.
+                            hlat = hlat.Substring(Math.Max(hlat.Length - 1, 0));
 
                             if (k > 0)
                             {
@@ -170,7 +169,7 @@ namespace PubMethod
                             {
                                 // This uses the same ending-character rule as bzj. For example, a
                                 // column named 单价 ends in 价, so it is written as a formula.
-                                if (bzj.IndexOf(hlat) != -1)
+                                if (hlat != "" && bzj.IndexOf(hlat) != -1)
 
                                     tempStr = tempStr + "=\"" + OperateString.NullConvertString(dt.Rows[j][k]) +"\"";
                                 else
@@ -245,9 +244,9 @@ namespace PubMethod
 
                             string hlat = dt.Columns[k].ColumnName.Trim();
 
-                            // This is still evaluated, so a column with an empty name throws here
-                            // even though the wrapping does not depend on the result.
-                            hlat = hlat.Substring(hlat.Length - 1);
+                            // This is still evaluated, although the wrapping does not depend on the
+                            // result.
+                            hlat = hlat.Substring(Math.Max(hlat.Length - 1, 0));
 
                             if (k > 0)
                             {
@@ -458,14 +457,16 @@ namespace PubMethod
             }
             catch (Exception ex)
             {
-                // If the connection constructor threw, myOleDbConn is still null. This call, or
-                // the one in finally, then throws a NullReferenceException out of the method.
-                myOleDbConn.Close();
+                // If the connection constructor threw, myOleDbConn is still null and there is
+                // nothing to close.
+                if (myOleDbConn != null)
+                    myOleDbConn.Close();
                 System.Windows.Forms.MessageBox.Show("导入过程发生异常，异常描述："+ex.Message.ToString(), "提示信息");
             }
             finally
             {
-                myOleDbConn.Close();
+                if (myOleDbConn != null)
+                    myOleDbConn.Close();
             }
             // On failure the caller gets an empty DataSet and does not get an exception, so
             // callers should check Tables.Count.
@@ -590,7 +591,7 @@ namespace PubMethod
             //第i行
             for (int i = 0; i < InputDataGridViewName.Rows.Count; i++) {
                 //单据号
-                if (InputDataGridViewName.Rows[i].Cells[0].Value.ToString() == "")
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[0].Value) == "")
                 {
                     // The row number in the message is the zero-based index i, so the first data
                     // row is shown as row 0.
@@ -598,56 +599,56 @@ namespace PubMethod
                     Iuclear=false;
                 }
                 //发票类别
-                if (InputDataGridViewName.Rows[i].Cells[1].Value.ToString() == "") {
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[1].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行发票类别不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear=false;
                 }
                 //客户名称
-                if (InputDataGridViewName.Rows[i].Cells[2].Value.ToString() == "") {
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[2].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第"+ i.ToString() +"行客户名称不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
                 //物品名称
-                if (InputDataGridViewName.Rows[i].Cells[6].Value.ToString() == "") {
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[6].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第"+ i.ToString() + "行商品名称不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
                 //单价，数量，金额全部为空值
-                if (InputDataGridViewName.Rows[i].Cells[9].Value.ToString() == "" && InputDataGridViewName.Rows[i].Cells[10].Value.ToString() == "" && InputDataGridViewName.Rows[i].Cells[11].Value.ToString() == "") {
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[9].Value) == "" && OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value) == "" && OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[11].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单价、数量、金额不能同时为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
 
                 //税率不能为空
-                if (InputDataGridViewName.Rows[i].Cells[14].Value.ToString()==""){
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value)==""){
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
                 // When the tax rate is empty, the tax amount must be numeric. This rule runs
                 // alongside the empty-rate error reported above.
-                if (InputDataGridViewName.Rows[i].Cells[14].Value.ToString() == "") { 
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[15].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value) == "") { 
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }}
                 // When the tax amount is empty, the rate must pass IsDecimal. If both are empty,
                 // both branches report.
-                if (InputDataGridViewName.Rows[i].Cells[15].Value.ToString()==""){
-                   if(!OperateString.IsDecimal(InputDataGridViewName.Rows[i].Cells[14].Value.ToString())){
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)==""){
+                   if(!OperateString.IsDecimal(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value))){
                        System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率只能大于1的数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                        Iuclear = false;
                 }}
                 
 
                 //主知日期格式是否正确
-                if (!OperateString.IsDate(InputDataGridViewName.Rows[i].Cells[16].Value.ToString())){
+                if (!OperateString.IsDate(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[16].Value))){
                 System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行日期格式错误！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Iuclear = false;
                 }
 
                 //校验物品中包含特殊字符
-                if (InputDataGridViewName.Rows[i].Cells[6].Value.ToString().Contains("'"))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[6].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行物品中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
@@ -666,75 +667,75 @@ namespace PubMethod
                     Iuclear = false;
                 }
                 //检验客户单位
-                if (InputDataGridViewName.Rows[i].Cells[2].Value.ToString().Contains("'"))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[2].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行物品中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
                 //发票类型
-                if (InputDataGridViewName.Rows[i].Cells[1].Value.ToString().Contains("'"))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[1].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行发票类别中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
                 //检验单据号
-                if (InputDataGridViewName.Rows[i].Cells[0].Value.ToString().Contains("'"))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[0].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单据号中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Iuclear = false;
                 }
 
                 //校验单价
-                if (InputDataGridViewName.Rows[i].Cells[9].Value.ToString() != "") { 
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[9].Value) != "") { 
                     //检验单价
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[9].Value.ToString()))
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[9].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单价只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }}
                 //数量
-                if (InputDataGridViewName.Rows[i].Cells[10].Value.ToString() != ""){
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[10].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value) != ""){
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行数量只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }
                 }
                 //金额
-                if (InputDataGridViewName.Rows[i].Cells[11].Value.ToString() != "") {
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[11].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[11].Value) != "") {
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[11].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行金额只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }
                     }
                 //校验折扣率
-                if (InputDataGridViewName.Rows[i].Cells[12].Value.ToString() != ""){
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[12].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[12].Value) != ""){
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[12].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行折扣率只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }
                     }
                 //校验折扣额
-                if (InputDataGridViewName.Rows[i].Cells[13].Value.ToString() != ""){
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[13].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[13].Value) != ""){
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[13].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行折扣额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }
                     }
                 //校验税率
-                if (InputDataGridViewName.Rows[i].Cells[14].Value.ToString() != ""){
-                    if (!OperateString.IsDecimal(InputDataGridViewName.Rows[i].Cells[14].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value) != ""){
+                    if (!OperateString.IsDecimal(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;
                     }
                 }
                 //校验税额
-                if (InputDataGridViewName.Rows[i].Cells[15].Value.ToString() != ""){
-                    if (!OperateString.IsNumericNew(InputDataGridViewName.Rows[i].Cells[15].Value.ToString()))
+                if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value) != ""){
+                    if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         Iuclear = false;

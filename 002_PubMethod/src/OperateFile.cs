@@ -20,13 +20,12 @@ namespace PubMethod
         }
 
         /// <summary>
-        /// Copies files, then each subfolder recursively. Returns false only when an exception is
-        /// caught here; a failed subfolder shows its own message and is not reflected in the
-        /// result.
+        /// Copies files, then each subfolder recursively. Returns false when an exception is caught
+        /// here or a subfolder failed; a failed subfolder shows its own message.
         /// </summary>
         public static bool CopyDirectory(string SourcePath, string DestinationPath,Boolean overwriteexisting)
         {
-            bool success = false;
+            bool success = true;
             try
             {
                 if (Directory.Exists(SourcePath))
@@ -46,12 +45,11 @@ namespace PubMethod
                         }
                     }
                 }
-                // Also reached when SourcePath does not exist, so a missing source still returns
-                // true.
-                success = true;
+                // A missing SourcePath copies nothing and still returns true.
             }
             catch (Exception ee)
             {
+                success = false;
                 MessageBox.Show("异常错误：" + ee.ToString());
             }
             finally

@@ -97,11 +97,13 @@ namespace PubMethod
                            }
                            else
                            {
-                               // For amounts of at least 10^8 yuan (j ≥ 11), a zero 万 place is
-                               // left unnamed, so 亿 is not followed by an empty 万.
+                               // A zero key place with fewer than three zeros before it still
+                               // closes a group with a digit in it, so its name is written, e.g.
+                               // 100100000 gives 壹亿零壹拾万元整.
                                if (j >= 11)
                                {
                                    ch1 = "";
+                                   ch2 = str2.Substring(i, 1);
                                    nzero = nzero + 1;
                                }
                                else

@@ -14,9 +14,8 @@ namespace PubMethod
             try
             {
                 DataSet dsInputCode = new DataSet();
-                string MyProjectPath = System.IO.Directory.GetCurrentDirectory() + "\\" + XmlFileName;
-                // The file is read from the current directory, which may differ from the program
-                // folder.
+                string MyProjectPath = Application.StartupPath + "\\" + XmlFileName;
+                // The file is read from the program folder, whatever the current directory is.
                 dsInputCode.ReadXml(MyProjectPath);
                 string InitInputCode = "";
                 DataView dv = dsInputCode.Tables[0].DefaultView;

@@ -159,7 +159,7 @@ namespace PubMethod
                     // Children match when ParentID's string form equals the node Name exactly, so
                     // the Name property must hold the id; for example ParentID 5 matches Name "5"
                     // but not "05".
-                    List<cType> strarr2 = mdlist.FindAll(tmp => tmp.GetType().GetProperty("ParentID").GetValue(tmp, null).ToString() == tn.Name);
+                    List<cType> strarr2 = mdlist.FindAll(tmp => Convert.ToString(tmp.GetType().GetProperty("ParentID").GetValue(tmp, null)) == tn.Name);
                     if (strarr2.Count > 0)
                     {
                         CreateNodeForList<cType>(mdlist, strarr2, tn, Name, Text, Tag, img);
@@ -188,7 +188,7 @@ namespace PubMethod
                 // Children are searched in the full list, not the subset being walked, because a
                 // child's own children may lie anywhere in it. A parent cycle recurses without
                 // end.
-                List<cType> strarr2 = alllist.FindAll(tmp => tmp.GetType().GetProperty("ParentID").GetValue(tmp, null).ToString() == tn.Name);
+                List<cType> strarr2 = alllist.FindAll(tmp => Convert.ToString(tmp.GetType().GetProperty("ParentID").GetValue(tmp, null)) == tn.Name);
                 if (strarr2.Count > 0)
                 {
                     CreateNodeForList<cType>(alllist, strarr2, tn, Name, Text, Tag, img);

@@ -19,6 +19,7 @@ namespace PubMethod
         /// <param name="dataGridView1">DataGridView</param>
         public static void ExportTxt(DataGridView dataGridView1,DataSet InputTempTaxInfo,DataSet InputSearchTaxInfo)
         {
+            System.IO.StreamWriter streamWriter = null;
             try
             {
                 if (dataGridView1.Rows.Count > 0)
@@ -42,7 +43,7 @@ namespace PubMethod
                         System.IO.FileStream fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                         // GB2312 is required so the Chinese names and the fixed header text are
                         // written in the encoding the receiving format reads.
-                        System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312"));
+                        streamWriter = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312"));
 
                         DataSet dsD = InputTempTaxInfo;
                         //工具函数1
@@ -177,13 +178,12 @@ namespace PubMethod
                             // stays 0.13.
                             if (isnullreturndecimal(ReadInfo) > 1)
                             {
-                                // Convert.ToDecimal throws on an empty rate here, while the check
-                                // above treats empty as 0; the catch below then ends the export.
                                 ReadInfo = Convert.ToString(Convert.ToDecimal(ReadInfo) / 100);
                             }
                             else
                             {
-                                ReadInfo = Convert.ToString(Convert.ToDecimal(ReadInfo));
+                                // An empty rate is read as 0, as the check above reads it.
+                                ReadInfo = Convert.ToString(Convert.ToDecimal(isnullreturndecimal(ReadInfo)));
                             }
                             ToolFuncOne = ToolFuncOne + ReadInfo + "~~";
                             #endregion
@@ -248,7 +248,7 @@ namespace PubMethod
                                 }
                                 else
                                 {
-                                    ReadInfo = Convert.ToString(Convert.ToDecimal(ReadInfo));
+                                    ReadInfo = Convert.ToString(Convert.ToDecimal(isnullreturndecimal(ReadInfo)));
                                 }
                                 #endregion
                                 ToolFuncOne = ToolFuncOne + ReadInfo + "~~";
@@ -278,8 +278,6 @@ namespace PubMethod
                                 streamWriter.WriteLine(ToolFuncOne);
                             }
                         }
-                        // The writer is closed only on success; if an exception is thrown above,
-                        // the file is left open and partly written.
                         streamWriter.Close();
                         MessageBox.Show("数据导出成功！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }    
@@ -291,6 +289,8 @@ namespace PubMethod
             }
             catch (Exception ee)
             {
+                if (streamWriter != null)
+                    streamWriter.Close();
                 MessageBox.Show("导出过程发生异常！异常描述：" + ee.Message.ToString());
             }
  
@@ -303,6 +303,7 @@ namespace PubMethod
         /// </summary>
         public static void ExportTxt(DataGridView dataGridView1, DataSet InputTempTaxInfo, DataSet InputSearchTaxInfo,int RoundLen)
         {
+            System.IO.StreamWriter streamWriter = null;
             try
             {
                 if (dataGridView1.Rows.Count > 0)
@@ -320,7 +321,7 @@ namespace PubMethod
                         if (System.IO.File.Exists(FilePath))
                             System.IO.File.Delete(FilePath);
                         System.IO.FileStream fs = new System.IO.FileStream(FilePath, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                        System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312"));
+                        streamWriter = new System.IO.StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312"));
 
                         DataSet dsD = InputTempTaxInfo;
                         //工具函数1
@@ -546,6 +547,8 @@ namespace PubMethod
             }
             catch (Exception ee)
             {
+                if (streamWriter != null)
+                    streamWriter.Close();
                 MessageBox.Show("导出过程发生异常！异常描述：" + ee.Message.ToString());
             }
  
@@ -770,6 +773,8 @@ namespace PubMethod
         /// </summary>
         public static string OperateLog(string OperateFilePath)
         {
+            System.IO.StreamReader rdr = null;
+            System.IO.StreamReader rs = null;
             try
             {
                 Boolean IsWarning = false;
@@ -784,9 +789,9 @@ namespace PubMethod
 
                 // Two readers are used: one loads the whole file for the Contains lookups, the
                 // other walks it line by line.
-                System.IO.StreamReader rdr = new System.IO.StreamReader(OperateFilePath, System.Text.Encoding.Default);
+                rdr = new System.IO.StreamReader(OperateFilePath, System.Text.Encoding.Default);
 
-                System.IO.StreamReader rs = new System.IO.StreamReader(OperateFilePath, System.Text.Encoding.Default);
+                rs = new System.IO.StreamReader(OperateFilePath, System.Text.Encoding.Default);
                 string tempfilestr = rdr.ReadToEnd();
                 if (tempfilestr == "")
                     IsWarning = true;
@@ -835,6 +840,10 @@ namespace PubMethod
             }
             catch (Exception ee)
             {
+                if (rdr != null)
+                    rdr.Close();
+                if (rs != null)
+                    rs.Close();
                 MessageBox.Show("读取操作日志时发生异常！异常描述：" + ee.Message.ToString());
                 return "读取操作日志时发生异常！异常描述：" + ee.Message.ToString();
             }

@@ -12,11 +12,12 @@ namespace PubMethod
         /// </summary>
         public static string GetXmlNodeValue(string Dir, string NodeName, string NodeValue)
         {
+            XmlTextReader xmlreader = null;
             try
             {
                 string temp = "";
                 string strPath = Dir;
-                XmlTextReader xmlreader = new XmlTextReader(strPath);
+                xmlreader = new XmlTextReader(strPath);
                 // DTDs are ignored so document type declarations are not processed.
                 xmlreader.DtdProcessing = DtdProcessing.Ignore;
                 while (xmlreader.Read())
@@ -31,6 +32,8 @@ namespace PubMethod
             }
             catch (Exception)
             {
+                if (xmlreader != null)
+                    xmlreader.Close();
                 return "服务器连接失败，请检查网络";
             }
             finally

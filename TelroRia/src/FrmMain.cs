@@ -217,7 +217,7 @@ namespace TelroRia
         {
             // Tab positions: 1 engineers, 2 device points, 3 software, 4 notices, 6 quit the
             // program. Tab 5 does nothing. Moving tabs in the designer changes what each one does.
-            if (((TabControl)this.skinTabControl1).SelectedIndex == 1)
+            if (this.skinTabControl1.SelectedIndex == 1)
             {
                 //在线求助
                 SplashScreen.Show(typeof(Form_正在连接服务器));
@@ -233,7 +233,7 @@ namespace TelroRia
 
                 SplashScreen.Close();
             }
-            else if (((TabControl)this.skinTabControl1).SelectedIndex == 2)
+            else if (this.skinTabControl1.SelectedIndex == 2)
             {
                 #region 我的服务器
                 SplashScreen.Show(typeof(Form_正在连接服务器));
@@ -244,7 +244,7 @@ namespace TelroRia
                 SplashScreen.Close();
                 #endregion
             }
-            else if (((TabControl)this.skinTabControl1).SelectedIndex == 3)
+            else if (this.skinTabControl1.SelectedIndex == 3)
             {
                 SplashScreen.Show(typeof(Form_正在连接服务器));
 
@@ -259,7 +259,7 @@ namespace TelroRia
 
                 SplashScreen.Close();
             }
-            else if (((TabControl)this.skinTabControl1).SelectedIndex == 4)
+            else if (this.skinTabControl1.SelectedIndex == 4)
             {
 
                 SplashScreen.Show(typeof(Form_正在连接服务器));
@@ -274,13 +274,13 @@ namespace TelroRia
                 SplashScreen.Close();
             }
 
-            else if (((TabControl)this.skinTabControl1).SelectedIndex == 5)
+            else if (this.skinTabControl1.SelectedIndex == 5)
             {
 
 
 
             }
-            else if (((TabControl)this.skinTabControl1).SelectedIndex == 6)
+            else if (this.skinTabControl1.SelectedIndex == 6)
             {
                 Application.Exit();
             }

@@ -22,7 +22,7 @@ namespace TelroRia {
             } else {
                 // Rows are matched by the user's region, the visible flag and this exact tool
                 // name.
-                DataSet dtsourse = PubDbMethod.MysqlOperate.getmysqldata(@"select * from IT_YQZS_SoftInfo where SoftProvice='" + EscapeSqlLiteral(AearName) + "' and SoftShow='显示' and SoftName='远程协助工具'");
+                DataSet dtsourse = PubDbMethod.MysqlOperate.getmysqldata(@"select * from IT_YQZS_SoftInfo where SoftProvice='" + EscapeSql(AearName) + "' and SoftShow='显示' and SoftName='远程协助工具'");
                 FrmLoadFile frmloadfile = new FrmLoadFile(dtsourse);
                 frmloadfile.Show();
             }
@@ -45,7 +45,7 @@ namespace TelroRia {
             if (System.IO.File.Exists(Application.StartupPath + @"\百旺票助手\票助手.exe")) {
                 Process.Start(Application.StartupPath + @"\百旺票助手\票助手.exe");
             } else {
-                DataSet dtsourse = PubDbMethod.MysqlOperate.getmysqldata(@"select * from IT_YQZS_SoftInfo where SoftProvice='" + EscapeSqlLiteral(AearName) + "' and SoftShow='显示' and SoftName='发票清单工具税控盘版'");
+                DataSet dtsourse = PubDbMethod.MysqlOperate.getmysqldata(@"select * from IT_YQZS_SoftInfo where SoftProvice='" + EscapeSql(AearName) + "' and SoftShow='显示' and SoftName='发票清单工具税控盘版'");
                 FrmLoadFile frmloadfile = new FrmLoadFile(dtsourse);
                 frmloadfile.Show();
             }
@@ -58,19 +58,6 @@ namespace TelroRia {
                 }
             }
 
-        }
-
-        /// <summary>
-        /// Escapes a value for a single-quoted MySQL literal: backslashes are doubled because MySQL
-        /// treats them as escapes by default, and quotes are doubled, so O'Brien\ becomes
-        /// O''Brien\\. A null region comes back as null, which string concatenation turns into an
-        /// empty literal.
-        /// </summary>
-        private static string EscapeSqlLiteral(string value) {
-            if (value == null) {
-                return null;
-            }
-            return value.Replace("\\", "\\\\").Replace("'", "''");
         }
 
         /// <summary>

@@ -224,7 +224,7 @@ namespace TelroRia
 
                 // Returns at most 10 engineers shown for the configured region. This query is
                 // repeated in FrmMain_Load and must be kept in step with it.
-                string SqlA = "select ServiceName as 运维工程师姓名,ServiceConnect as 联系方式,ServiceContent as 擅长领域,ServiceAera as 所在区域,ServiceQQ from IT_YQZS_ServiceInfo where ServiceProvice='" + SqlText(AearName) + "' and ServiceShowState='显示' limit 10";
+                string SqlA = "select ServiceName as 运维工程师姓名,ServiceConnect as 联系方式,ServiceContent as 擅长领域,ServiceAera as 所在区域,ServiceQQ from IT_YQZS_ServiceInfo where ServiceProvice='" + EscapeSql(AearName) + "' and ServiceShowState='显示' limit 10";
                 this.skinDataGridView2.DataSource = PubDbMethod.MysqlOperate.getmysqldata(SqlA).Tables[0];
                 //隐藏QQ
                 this.skinDataGridView2.Columns["ServiceQQ"].Visible = false;
@@ -239,7 +239,7 @@ namespace TelroRia
                 SplashScreen.Show(typeof(Form_正在连接服务器));
                 // Parmert.StrCustomerDiskID is only assigned in FrmMain_Load, and only when
                 // Config_Base.ini exists.
-                string Strsql4 = "select regpoint from IT_YQZS_Register where regdiskid='" + SqlText(Parmert.StrCustomerDiskID) + "'";
+                string Strsql4 = "select regpoint from IT_YQZS_Register where regdiskid='" + EscapeSql(Parmert.StrCustomerDiskID) + "'";
                 skinLabel36.Text = Function.isnullTostring(PubDbMethod.MysqlOperate.getmysqlScalar(Strsql4)); ;
                 SplashScreen.Close();
                 #endregion
@@ -248,7 +248,7 @@ namespace TelroRia
             {
                 SplashScreen.Show(typeof(Form_正在连接服务器));
 
-                string SqlA = "select softID, SoftName as 软件名称,SoftVersion as 版本号,SoftContent as 功能说明,SoftConnect as 联系客服,SoftGUID from IT_YQZS_SoftInfo where SoftProvice='" + SqlText(AearName) + "' and SoftShow='显示' order by SoftSort";
+                string SqlA = "select softID, SoftName as 软件名称,SoftVersion as 版本号,SoftContent as 功能说明,SoftConnect as 联系客服,SoftGUID from IT_YQZS_SoftInfo where SoftProvice='" + EscapeSql(AearName) + "' and SoftShow='显示' order by SoftSort";
                 this.skinDataGridView3.DataSource = PubDbMethod.MysqlOperate.getmysqldata(SqlA).Tables[0];
                 this.skinDataGridView3.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 // These columns are hidden by position, not by name. Adding, removing or
@@ -264,7 +264,7 @@ namespace TelroRia
 
                 SplashScreen.Show(typeof(Form_正在连接服务器));
 
-                string SqlA = "select NoticeID, NoticeTitle as 通知标题,NoticeContent as 通知内容,NoticeDate as 发布日期 from IT_YQZS_Notice where NoticeProvice='" + SqlText(AearName) + "' and NoticShow='显示'  order by noticsort";
+                string SqlA = "select NoticeID, NoticeTitle as 通知标题,NoticeContent as 通知内容,NoticeDate as 发布日期 from IT_YQZS_Notice where NoticeProvice='" + EscapeSql(AearName) + "' and NoticShow='显示'  order by noticsort";
                 this.skinDataGridView4.DataSource = PubDbMethod.MysqlOperate.getmysqldata(SqlA).Tables[0];
                 this.skinDataGridView4.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 // Hidden by position, like the software grid, so it depends on the select list's
@@ -469,7 +469,7 @@ namespace TelroRia
             {
                 // The device code must already be listed in IT_YQZS_DiskID, so the registration
                 // cannot create new device codes.
-                string strselect = "select count(*) from IT_YQZS_DiskID where IT_YQZS_DiskID='" + SqlText(this.textBox1.Text) + "'";
+                string strselect = "select count(*) from IT_YQZS_DiskID where IT_YQZS_DiskID='" + EscapeSql(this.textBox1.Text) + "'";
 
                 int intresult = Function.isnullreturnint(PubDbMethod.MysqlOperate.getmysqlScalar(strselect));
                 if (intresult == 0)
@@ -479,7 +479,7 @@ namespace TelroRia
                 }
 
 
-                strselect = "select count(*) from IT_YQZS_Register where RegDiskID='" + SqlText(this.textBox1.Text) + "'";
+                strselect = "select count(*) from IT_YQZS_Register where RegDiskID='" + EscapeSql(this.textBox1.Text) + "'";
 
                 intresult = Function.isnullreturnint(PubDbMethod.MysqlOperate.getmysqlScalar(strselect));
 
@@ -489,7 +489,7 @@ namespace TelroRia
                 if (intresult == 0)
                 {
                     //插入
-                    strselect = "insert into IT_YQZS_Register(RegDiskID,RegAlritec,RegAera,RegCan,RegTel,RegDate,regstatue) values ('" + SqlText(this.textBox1.Text.Trim()) + "','" + SqlText(this.textBox15.Text.Trim()) + "','" + SqlText(this.comboBox1.Text) + "','" + SqlText(this.textBox5.Text.Trim()) + "','" + SqlText(this.textBox9.Text.Trim()) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','正常')";
+                    strselect = "insert into IT_YQZS_Register(RegDiskID,RegAlritec,RegAera,RegCan,RegTel,RegDate,regstatue) values ('" + EscapeSql(this.textBox1.Text.Trim()) + "','" + EscapeSql(this.textBox15.Text.Trim()) + "','" + EscapeSql(this.comboBox1.Text) + "','" + EscapeSql(this.textBox5.Text.Trim()) + "','" + EscapeSql(this.textBox9.Text.Trim()) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','正常')";
                     PubDbMethod.MysqlOperate.getmysqlcom(strselect);
 
 
@@ -506,7 +506,7 @@ namespace TelroRia
                 }
                 else
                 {
-                    strselect = "update IT_YQZS_Register set RegAlritec='" + SqlText(this.textBox15.Text.Trim()) + "',RegAera='" + SqlText(this.comboBox1.Text) + "',RegCan='" + SqlText(this.textBox5.Text.Trim()) + "',RegTel='" + SqlText(this.textBox9.Text.Trim()) + "',RegDate='" + DateTime.Now.ToString("yyyy-MM-dd") + "' where RegDiskID='" + SqlText(this.textBox1.Text) + "' ";
+                    strselect = "update IT_YQZS_Register set RegAlritec='" + EscapeSql(this.textBox15.Text.Trim()) + "',RegAera='" + EscapeSql(this.comboBox1.Text) + "',RegCan='" + EscapeSql(this.textBox5.Text.Trim()) + "',RegTel='" + EscapeSql(this.textBox9.Text.Trim()) + "',RegDate='" + DateTime.Now.ToString("yyyy-MM-dd") + "' where RegDiskID='" + EscapeSql(this.textBox1.Text) + "' ";
                     PubDbMethod.MysqlOperate.getmysqlcom(strselect);
 
                     if (File.Exists(Application.StartupPath + "\\Config_Other.ini"))
@@ -633,7 +633,7 @@ namespace TelroRia
 
                 // The device counts as activated only when its row has RegStatue 正常. The ID is
                 // trimmed for this query but stored untrimmed below.
-                string strselect = PubDbMethod.MysqlOperate.getmysqlScalar("select count(*) from IT_YQZS_Register where regdiskid='" + SqlText(streg.ToString().Trim()) + "' and RegStatue='正常'").ToString();
+                string strselect = PubDbMethod.MysqlOperate.getmysqlScalar("select count(*) from IT_YQZS_Register where regdiskid='" + EscapeSql(streg.ToString().Trim()) + "' and RegStatue='正常'").ToString();
                 if (strselect == "0")
                 {
                     this.toolStripStatusLabel23.Text = "优企助手设备状态：未激活";
@@ -675,7 +675,7 @@ namespace TelroRia
 
             //在线求助
 
-            string SqlA = "select ServiceName as 运维工程师姓名,ServiceConnect as 联系方式,ServiceContent as 擅长领域,ServiceAera as 所在区域,ServiceQQ from IT_YQZS_ServiceInfo where ServiceProvice='" + SqlText(AearName) + "' and ServiceShowState='显示' limit 10";
+            string SqlA = "select ServiceName as 运维工程师姓名,ServiceConnect as 联系方式,ServiceContent as 擅长领域,ServiceAera as 所在区域,ServiceQQ from IT_YQZS_ServiceInfo where ServiceProvice='" + EscapeSql(AearName) + "' and ServiceShowState='显示' limit 10";
             this.skinDataGridView2.DataSource = PubDbMethod.MysqlOperate.getmysqldata(SqlA).Tables[0];
             //隐藏QQ
             this.skinDataGridView2.Columns["ServiceQQ"].Visible = false;
@@ -688,20 +688,6 @@ namespace TelroRia
 
             SplashScreen.Close();
 
-        }
-
-        //转义拼入SQL语句的文本
-        private static string SqlText(string value)
-        {
-            if (value == null)
-            {
-                return "";
-            }
-            // Backslashes are doubled as well as quotes because MySQL reads a backslash inside a
-            // quoted literal as an escape by default, so a trailing backslash would otherwise
-            // swallow the closing quote. Example: O'Brien\ becomes O''Brien\\. A null value
-            // becomes an empty literal.
-            return value.Replace("\\", "\\\\").Replace("'", "''");
         }
     }
 }

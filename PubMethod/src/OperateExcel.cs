@@ -586,7 +586,7 @@ namespace PubMethod
           
             // All checks for one row run even after a failure, so a single bad row can show
             // several message boxes. The loop stops after the first row that fails.
-            bool Iuclear = true;
+            bool isValid = true;
             
             //第i行
             for (int i = 0; i < InputDataGridViewName.Rows.Count; i++) {
@@ -596,33 +596,33 @@ namespace PubMethod
                     // The row number in the message is the zero-based index i, so the first data
                     // row is shown as row 0.
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单据号不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear=false;
+                    isValid=false;
                 }
                 //发票类别
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[1].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行发票类别不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear=false;
+                    isValid=false;
                 }
                 //客户名称
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[2].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第"+ i.ToString() +"行客户名称不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //物品名称
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[6].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第"+ i.ToString() + "行商品名称不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //单价，数量，金额全部为空值
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[9].Value) == "" && OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value) == "" && OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[11].Value) == "") {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单价、数量、金额不能同时为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
 
                 //税率不能为空
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value)==""){
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率不能为空！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 // When the tax rate is empty, the tax amount must be numeric. This rule runs
                 // alongside the empty-rate error reported above.
@@ -630,59 +630,59 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }}
                 // When the tax amount is empty, the rate must pass IsDecimal. If both are empty,
                 // both branches report.
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)==""){
                    if(!OperateString.IsDecimal(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value))){
                        System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率只能大于1的数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                       Iuclear = false;
+                       isValid = false;
                 }}
                 
 
                 //主知日期格式是否正确
                 if (!OperateString.IsDate(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[16].Value))){
                 System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行日期格式错误！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Iuclear = false;
+                isValid = false;
                 }
 
                 //校验物品中包含特殊字符
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[6].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行物品中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //校验规格中包含特殊字符
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[7].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行规格中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
 
                 //校验单位中包含特殊字符
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[8].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单位中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //检验客户单位
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[2].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行物品中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //发票类型
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[1].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行发票类别中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
                 //检验单据号
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[0].Value).Contains("'"))
                 {
                     System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单据号中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    Iuclear = false;
+                    isValid = false;
                 }
 
                 //校验单价
@@ -691,14 +691,14 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[9].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行单价只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }}
                 //数量
                 if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value) != ""){
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[10].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行数量只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                 }
                 //金额
@@ -706,7 +706,7 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[11].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行金额只能是正数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                     }
                 //校验折扣率
@@ -714,7 +714,7 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[12].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行折扣率只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                     }
                 //校验折扣额
@@ -722,7 +722,7 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[13].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行折扣额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                     }
                 //校验税率
@@ -730,7 +730,7 @@ namespace PubMethod
                     if (!OperateString.IsDecimal(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[14].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税率只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                 }
                 //校验税额
@@ -738,7 +738,7 @@ namespace PubMethod
                     if (!OperateString.IsNumericNew(OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[15].Value)))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行税额只能是数字！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
                 }
 
@@ -749,13 +749,13 @@ namespace PubMethod
                     if (OperateString.NullConvertString(InputDataGridViewName.Rows[i].Cells[j].Value).ToString().Contains("'"))
                     {
                         System.Windows.Forms.MessageBox.Show("第" + i.ToString() + "行，第"+j.ToString()+"列单元格中包含非法字条【'】！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Iuclear = false;
+                        isValid = false;
                     }
 
                 }
                 // Checking stops at the end of the first row that had any error. The rows after it
                 // are not validated.
-                if (!Iuclear)
+                if (!isValid)
                 {
                     break;
                 }
@@ -765,7 +765,7 @@ namespace PubMethod
                
            
 
-            return Iuclear;
+            return isValid;
         }
     }
 }

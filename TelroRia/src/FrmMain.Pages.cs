@@ -455,8 +455,8 @@ namespace TelroRia
             {
                 // The new address is compared with each saved line, so it is appended unless the
                 // same address is already kept.
-                String[] wroto = System.IO.File.ReadAllLines(Application.StartupPath + "\\Config_Url.ini");
-                if (Array.IndexOf(wroto, skinComboBox2.Text) == -1)
+                String[] keptUrls = System.IO.File.ReadAllLines(Application.StartupPath + "\\Config_Url.ini");
+                if (Array.IndexOf(keptUrls, skinComboBox2.Text) == -1)
                 {
                     string[] lines = { skinComboBox2.Text };
                     System.IO.File.AppendAllLines(Application.StartupPath + "\\Config_Url.ini", lines, Encoding.UTF8);
@@ -570,8 +570,7 @@ namespace TelroRia
             if (System.IO.File.Exists(Application.StartupPath + "\\Config_Url.ini"))
             {
                 // The file is emptied rather than deleted, so the next login keeps the append
-                // branch. Contains on an empty text is false for any non-empty address, so that
-                // address gets written.
+                // branch, and the next address is written since no kept line matches it.
                 System.IO.File.WriteAllText(Application.StartupPath + "\\Config_Url.ini", "", Encoding.UTF8);
             }
         }

@@ -1154,9 +1154,9 @@ namespace TelroRia
         }
         public static void fuzhi(Control aa, Control bb)
         {
-            string yyy = ((ComboBox)aa).SelectedItem.ToString();
-            string i = Strjq(yyy);
-            OleDbDataReader dr1 = Function.SqlDataread("select fygxm,(select fbmmc from T_bmb where fbmdm=t_ygb.fbmid) as fbmmc,fygid,fbmid from t_ygb where fygid= '" + EscapeSqlValue(i) + "'");
+            string item = ((ComboBox)aa).SelectedItem.ToString();
+            string employeeId = Strjq(item);
+            OleDbDataReader dr1 = Function.SqlDataread("select fygxm,(select fbmmc from T_bmb where fbmdm=t_ygb.fbmid) as fbmmc,fygid,fbmid from t_ygb where fygid= '" + EscapeSqlValue(employeeId) + "'");
             while (dr1.Read())
             {
                 ((TextBox)bb).Text = dr1.GetString(1) + "|" + dr1.GetString(3);

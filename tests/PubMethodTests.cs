@@ -72,7 +72,6 @@ namespace Tests
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
-                listener.Stop();
             });
             return prefix + "tools/Sun.exe";
         }

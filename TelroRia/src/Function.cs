@@ -208,14 +208,14 @@ namespace TelroRia
             pro.StandardInput.WriteLine("net start mssqlserver");
             pro.StandardInput.WriteLine("exit");
 
-            string sOleDbConnectionString = "server=" + AddList[0].ToString() + ";uid=" + AddList[1].ToString()
+            string sSqlConnectionString = "server=" + AddList[0].ToString() + ";uid=" + AddList[1].ToString()
                    + ";pwd=" + AddList[2].ToString() + ";database=master;" + "max pool size=512";
-            System.Data.SqlClient.SqlConnection myOleDbConnection = new SqlConnection(sOleDbConnectionString);
+            System.Data.SqlClient.SqlConnection mySqlConnection = new SqlConnection(sSqlConnectionString);
             try
             {
-                myOleDbConnection.Open();
+                mySqlConnection.Open();
                 System.Data.SqlClient.SqlCommand Command = new System.Data.SqlClient.SqlCommand();
-                Command.Connection = myOleDbConnection;
+                Command.Connection = mySqlConnection;
                 Command.CommandText = "SP_ATTACH_DB";
                 Command.Parameters.Add(new SqlParameter("dbname", SqlDbType.NVarChar));
                 Command.Parameters["dbname"].Value = "CarManage";
@@ -232,7 +232,7 @@ namespace TelroRia
             }
             finally
             {
-                myOleDbConnection.Dispose();
+                mySqlConnection.Dispose();
             }
         }
 

@@ -88,9 +88,11 @@ namespace Tests
                     NetworkStream stream = client.GetStream();
                     string request = "";
                     byte[] buffer = new byte[4096];
-                    while (!request.Contains("\r\n\r\n"))
+                    int read = 1;
+                    while (!request.Contains("\r\n\r\n") && read > 0)
                     {
-                        request += Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                        read = stream.Read(buffer, 0, buffer.Length);
+                        request += Encoding.ASCII.GetString(buffer, 0, read);
                     }
                     byte[] answer = Encoding.ASCII.GetBytes(head + "\r\n\r\n");
                     stream.Write(answer, 0, answer.Length);
